@@ -6,9 +6,8 @@ namespace DecimalSize {
     static void Output(Decimal d) {
       int[] bits = Decimal.GetBits(d);
       for (int j = 0;  j < bits.Length;  j++) {
-        System.Console.Write("{0:x2}{1:x2}{2:x2}{3:x2}{4:x2}{5:x2}{6:x2}{7:x2}",
-                             bits[j]        & 0xff, (bits[j] >> 4) & 0xff, (bits[j] >> 8) & 0xff, (bits[j] >> 12) & 0xff,
-                             (bits[j] >> 16) & 0xff, (bits[j] >> 20) & 0xff, (bits[j] >> 24) & 0xff, (bits[j] >> 28) & 0xff);
+        System.Console.Write("{0:x2}{1:x2}{2:x2}{3:x2}",
+                             bits[j]        & 0xff, (bits[j] >> 8) & 0xff, (bits[j] >> 16) & 0xff, (bits[j] >> 24) & 0xff);
       }
       System.Console.WriteLine("  " + d);
     }
