@@ -7,7 +7,7 @@ namespace DecimalSize {
       int[] bits = Decimal.GetBits(d);
       for (int j = 0;  j < bits.Length;  j++) {
         System.Console.Write("{0:x2}{1:x2}{2:x2}{3:x2}",
-                             bits[j]        & 0xff, (bits[j] >> 8) & 0xff, (bits[j] >> 16) & 0xff, (bits[j] >> 24) & 0xff);
+                             bits[j] & 0xff, (bits[j] >> 8) & 0xff, (bits[j] >> 16) & 0xff, (bits[j] >> 24) & 0xff);
       }
       System.Console.WriteLine("  " + d);
     }
